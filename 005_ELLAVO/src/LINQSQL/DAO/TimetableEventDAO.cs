@@ -443,6 +443,7 @@ namespace ELLAVO.LINQSQL.DAO
                      else
                      {
                         log.Debug("Cohort NOT Busy at " + timetableEvent.CourseDay.CourseDayName + "(" + timetableEvent.StartTime + "-" + timetableEvent.EndTime + ")");
+                        exception = null;
                      }
                   }
 
