@@ -60,7 +60,6 @@ namespace SqlServerStandIn
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
         private static readonly DateTime DayZero = new DateTime(1, 1, 1), DateTimeZero = new DateTime(1900, 1, 1);
-        private static readonly Regex GuidText = new Regex("^[0-9a-fA-F]{8}(-[0-9a-fA-F]{4}){3}-[0-9a-fA-F]{12}$");
 
         public static string TimeText(TimeSpan time)
         {
@@ -211,15 +210,20 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>The TDS type of a column, from its declared type or, for an expression, its values.</summary>
+        /// <summary>
+        /// The TDS type of a column, from its declared type or, for an expression, from SQLite's
+        /// type of its value (integer, real, text or blob).
+        /// </summary>
         private static string ColumnType(ResultSet set, int column)
         {
             string declared = Regex.Replace(set.Types[column], @"\s*\(.*$", "");
             switch (declared)
             {
                 case "uniqueidentifier": case "bit": case "tinyint": case "smallint": case "int": case "bigint":
-                case "float": case "real": case "date": case "time": case "datetime": case "datetime2":
+                case "float": case "date": case "time": case "datetime": case "datetime2":
                     return declared;
+                case "real":
+                    return "float";
                 case "integer":
                     foreach (object[] row in set.Rows)
                     {
@@ -229,12 +233,7 @@ namespace SqlServerStandIn
                 case "blob": case "varbinary": case "binary": case "image":
                     return "varbinary";
             }
-            bool guids = set.Rows.Count > 0;
-            foreach (object[] row in set.Rows)
-            {
-                guids &= row[column] == null || (row[column] is string && GuidText.IsMatch((string)row[column]));
-            }
-            return declared.Length == 0 || declared == "text" && guids ? (guids ? "uniqueidentifier" : "nvarchar") : "nvarchar";
+            return "nvarchar";
         }
 
         /// <summary>COLMETADATA, then a ROW token for each row.</summary>
@@ -256,7 +255,6 @@ namespace SqlServerStandIn
                     case "smallint": w.Byte(0x26); w.Byte(2); break;
                     case "int": w.Byte(0x26); w.Byte(4); break;
                     case "bigint": w.Byte(0x26); w.Byte(8); break;
-                    case "real": w.Byte(0x6D); w.Byte(4); break;
                     case "float": w.Byte(0x6D); w.Byte(8); break;
                     case "date": w.Byte(0x28); break;
                     case "time": w.Byte(0x29); w.Byte(7); break;
@@ -294,7 +292,6 @@ namespace SqlServerStandIn
                 case "smallint": w.Byte(2); w.Bytes(BitConverter.GetBytes((short)Convert.ToInt64(value))); break;
                 case "int": w.Byte(4); w.Int((int)Convert.ToInt64(value)); break;
                 case "bigint": w.Byte(8); w.Long(Convert.ToInt64(value)); break;
-                case "real": w.Byte(4); w.Bytes(BitConverter.GetBytes(Convert.ToSingle(value))); break;
                 case "float": w.Byte(8); w.Bytes(BitConverter.GetBytes(Convert.ToDouble(value))); break;
                 case "date":
                     w.Byte(3);
