@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (see Program.cs): the SQLite database behind it and the T-SQL it translates.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

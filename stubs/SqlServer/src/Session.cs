@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (see Program.cs): one client connection and its TDS messages.
 using System;
 using System.Collections.Generic;
 using System.IO;

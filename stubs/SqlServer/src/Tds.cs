@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (see Program.cs): reading and writing TDS values and result sets.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
