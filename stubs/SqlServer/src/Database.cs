@@ -48,7 +48,7 @@ namespace SqlServerStandIn
             connection.CreateFunction("GETDATE", () => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture));
             // Text columns compare without regard to case, as under SQL Server's default collation.
             string ddl = Regex.Replace(Translate(schemaScript), @"\b(n?varchar|n?char|n?text)\b(\s*\(\s*\d+\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
-            Execute(ddl, new Dictionary<string, object>(), null);
+            Execute(ddl, new Dictionary<string, object>());
         }
 
         /// <summary>Drops the dbo schema and (max), and turns TOP (n) into LIMIT n.</summary>
@@ -86,7 +86,7 @@ namespace SqlServerStandIn
             return sql.Length;
         }
 
-        public BatchResult Execute(string sql, Dictionary<string, object> parameters, Session session)
+        public BatchResult Execute(string sql, Dictionary<string, object> parameters)
         {
             lock (gate)
             {

@@ -207,7 +207,7 @@ namespace SqlServerStandIn
             int start = SkipHeaders(message);
             string sql = Encoding.Unicode.GetString(message, start, message.Length - start);
             TdsWriter w = new TdsWriter();
-            Execute(w, sql, new Dictionary<string, object>(), 0xFD, 0xFD);
+            Execute(w, sql, new Dictionary<string, object>(), 0xFD);
             return w.ToArray();
         }
 
@@ -245,7 +245,7 @@ namespace SqlServerStandIn
                 index++;
             }
             TdsWriter w = new TdsWriter();
-            Execute(w, sql, parameters, 0xFF, 0xFF);
+            Execute(w, sql, parameters, 0xFF);
             w.Byte(0x79);
             w.Int(0);
             w.Bytes(Done(0xFE, 0, 0xE0, 0));
@@ -253,26 +253,27 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// Runs a batch and writes its result sets, each closed by a DONE token with its row count,
-        /// then one DONE with the rows that its other statements touched; an error as an ERROR token.
+        /// Runs a batch and writes its result sets, each closed by a done token (DONE, or DONEINPROC
+        /// within an RPC) with its row count, then one with the rows that its other statements
+        /// touched; an error as an ERROR token.
         /// </summary>
-        private void Execute(TdsWriter w, string sql, Dictionary<string, object> parameters, byte setDone, byte lastDone)
+        private void Execute(TdsWriter w, string sql, Dictionary<string, object> parameters, byte done)
         {
-            bool rpc = lastDone == 0xFF;
+            bool rpc = done == 0xFF;
             try
             {
-                BatchResult result = database.Execute(sql, parameters, this);
+                BatchResult result = database.Execute(sql, parameters);
                 foreach (ResultSet set in result.Sets)
                 {
                     Tds.WriteResultSet(w, set);
-                    w.Bytes(Done(setDone, (ushort)(DoneCount | DoneMore), 0xC1, set.Rows.Count));
+                    w.Bytes(Done(done, (ushort)(DoneCount | DoneMore), 0xC1, set.Rows.Count));
                 }
                 ushort status = (ushort)(result.RecordsAffected >= 0 ? DoneCount : 0);
                 if (rpc)
                 {
                     status |= DoneMore;
                 }
-                w.Bytes(Done(lastDone, status, 0xC3, Math.Max(result.RecordsAffected, 0)));
+                w.Bytes(Done(done, status, 0xC3, Math.Max(result.RecordsAffected, 0)));
             }
             catch (ServerError e)
             {
@@ -289,7 +290,7 @@ namespace SqlServerStandIn
                 byte[] body = error.ToArray();
                 w.UShort((ushort)body.Length);
                 w.Bytes(body);
-                w.Bytes(Done(lastDone, (ushort)(DoneError | (rpc ? DoneMore : 0)), 0xC3, 0));
+                w.Bytes(Done(done, (ushort)(DoneError | (rpc ? DoneMore : 0)), 0xC3, 0));
             }
         }
 
