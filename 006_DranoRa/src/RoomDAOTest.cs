@@ -24,6 +24,7 @@ namespace DranoRa
         {
             Fixture fixture = new Fixture();
             fixture.Reserve(fixture.Lecture, fixture.Hall, "Monday", "08:30", "10:30");
+            fixture.Reserve(fixture.Lecture, fixture.LabRoom, "Monday", "14:30", "16:30");
             RoomDAO dao = new RoomDAO();
             TimetableEvent lecture = fixture.Unsaved(fixture.Lecture, "Monday");
             TimetableEvent lab = fixture.Unsaved(fixture.Lab, "Monday");
@@ -35,6 +36,10 @@ namespace DranoRa
                 CollectionAssert.Contains(free, fixture.LabRoom);
                 CollectionAssert.DoesNotContain(free, fixture.Hall);
                 Assert.IsNull(lecture.Room);
+                lecture.Room = fixture.LabRoom;
+                Assert.IsFalse(new TimetableEventDAO().isTimetableEventExistingForAnyModule(lecture));
+                lecture.Room = fixture.Hall;
+                Assert.IsTrue(new TimetableEventDAO().isTimetableEventExistingForAnyModule(lecture));
 
                 // On Tuesday every room is free, and only the lab room has the lab's facility.
                 lab.CourseDay = new CourseDayDAO().findByCourseDayName("Tuesday");

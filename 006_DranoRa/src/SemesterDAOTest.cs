@@ -47,6 +47,7 @@ namespace DranoRa
         {
             SemesterDAO dao = new SemesterDAO();
             new Fixture();
+            Semester later = Store(200, 300);
             Semester next = Store(10, 100);
             try
             {
@@ -54,6 +55,7 @@ namespace DranoRa
             }
             finally
             {
+                dao.remove(later);
                 dao.remove(next);
             }
             Semester any = dao.getCurrentSemester();

@@ -43,7 +43,7 @@ namespace DranoRa
             Assert.AreSame(generated, new TimetableEventDAO().findById(generated.TimetableEventId));
         }
 
-        [TestMethod]
+        [TestMethod, Timeout(60000)]
         public void GenerateMovesOnWhenCohortOrRoomIsTakenOrDayIsFull()
         {
             Fixture fixture = new Fixture();
@@ -53,7 +53,7 @@ namespace DranoRa
             Assert.AreEqual(Time("10:30"), afterCohort.StartTime);
 
             // Another cohort holds the only room with the facility until 10:30; a room counts as
-            // taken by any event that ends at or after the new start.
+            // taken by an event that ends at or after the new start and starts before its end.
             Fixture roomTaken = new Fixture();
             roomTaken.Reserve(roomTaken.Lecture, roomTaken.LabRoom, "Monday", "08:30", "10:30", fixture.Cohort);
             TimetableEvent afterRoom = roomTaken.Generate(roomTaken.Lab);
@@ -65,6 +65,23 @@ namespace DranoRa
             TimetableEvent nextDay = dayFull.Generate(dayFull.Lab);
             Assert.AreEqual("Tuesday", nextDay.CourseDay.CourseDayName);
             Assert.AreEqual(Time("08:30"), nextDay.StartTime);
+
+            // No room has a facility that this lab also needs: the overrun on the week's last day
+            // ends the search, with the times reset and no room.
+            Fixture noRoom = new Fixture();
+            new ModuleEventFacility { ModuleEvent = noRoom.Lab, Facility = new Facility { FacilityId = Guid.NewGuid(), FacilityName = "None " + noRoom.Module.ModuleName } };
+            new ModuleEventDAO().save();
+            TimetableEvent none = new TimetableEventDAO().generate(noRoom.Semester, noRoom.Cohort, noRoom.Lab);
+            try
+            {
+                Assert.AreEqual("Friday", none.CourseDay.CourseDayName);
+                Assert.AreEqual(TimeSpan.Zero, none.StartTime);
+                Assert.IsNull(none.Room);
+            }
+            finally
+            {
+                Fixture.Release(none);
+            }
         }
 
         [TestMethod]
@@ -131,7 +148,7 @@ namespace DranoRa
         }
 
         [TestMethod]
-        public void CohortBusyReservationValidAndUnallocated()
+        public void CohortBusyReservationValidUsedAndUnallocated()
         {
             Fixture fixture = new Fixture();
             TimetableEventDAO dao = new TimetableEventDAO();
@@ -152,14 +169,19 @@ namespace DranoRa
                 Fixture.Release(probe);
             }
 
-            fixture.Reserve(fixture.Lab, fixture.LabRoom, "Sunday", "08:30", "10:30");
+            TimetableEvent sundayLab = fixture.Reserve(fixture.Lab, fixture.LabRoom, "Sunday", "08:30", "10:30");
             Assert.IsNull(dao.getUnallocatedModuleEventsBySemesterAndCohort(fixture.Semester, fixture.Cohort));
+            List<TimetableEvent> used = dao.getUsedTimetableEvents(fixture.Lab).Where(e => e.SemesterId == fixture.Semester.SemesterId).ToList();
+            Assert.AreEqual(2, used.Count);
+            Assert.IsTrue(used.Any(e => e.CourseDayId == sundayLab.CourseDayId));
             TimetableEvent sunday = fixture.Unsaved(fixture.Lab, "Sunday");
             try
             {
                 sunday.StartTime = Time("12:00");
                 Assert.IsTrue(dao.isReservationValid(sunday));
                 sunday.StartTime = Time("08:00");
+                Assert.IsTrue(dao.isReservationValid(sunday));
+                sunday.StartTime = Time("09:30");
                 Assert.IsFalse(dao.isReservationValid(sunday));
             }
             finally

@@ -69,6 +69,7 @@ namespace ELLAVO.SQL
             }
             finally
             {
+                command.Dispose();
                 Connection.Close();
             }
         }

@@ -42,7 +42,7 @@ namespace ELLAVO.LINQSQL.DAO
 
         /// <summary>
         /// True when the room in the event already has an event on the same semester and day whose
-        /// end is at or after this event's start.
+        /// end is at or after this event's start and whose start is before this event's end.
         /// </summary>
         public Boolean isTimetableEventExistingForAnyModule(TimetableEvent timetableEvent)
         {
@@ -50,6 +50,7 @@ namespace ELLAVO.LINQSQL.DAO
                                 where e.Semester.Equals(timetableEvent.Semester) 
                                 && e.CourseDay.Equals(timetableEvent.CourseDay)
                                 && e.EndTime >= timetableEvent.StartTime
+                                && e.StartTime < timetableEvent.EndTime
                                 && e.Room.Equals(timetableEvent.Room)
                                 select e;
 

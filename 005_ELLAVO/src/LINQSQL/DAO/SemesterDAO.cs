@@ -36,10 +36,10 @@ namespace ELLAVO.LINQSQL.DAO
 
         public Semester getNextSemester()
         {
-            // Any semester starting now or later qualifies; with no ordering, FirstOrDefault does
-            // not promise the earliest one.
+            // Any semester starting now or later qualifies; the earliest one is returned.
             var semester = from s in Context.Semesters
                            where (s.StartDate >= DateTime.Now)
+                           orderby s.StartDate
                            select s;
 
             Semester nextSemester = semester.FirstOrDefault();

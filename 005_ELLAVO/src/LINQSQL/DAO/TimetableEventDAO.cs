@@ -275,6 +275,7 @@ namespace ELLAVO.LINQSQL.DAO
 
                                               where e.Semester.Equals(timetableEvent.Semester) &&
                                               e.CourseDay.Equals(timetableEvent.CourseDay) && e.EndTime >= timetableEvent.StartTime
+                                              && e.StartTime < timetableEvent.EndTime
                                               && e.Room.Equals(timetableEvent.Room)
 
 
@@ -316,13 +317,13 @@ namespace ELLAVO.LINQSQL.DAO
 
                                               where e.CourseDay.Equals(timetableEvent.CourseDay) &&
                                               timetableEvent.StartTime >= e.StartTime &&
-                                              timetableEvent.StartTime >= e.EndTime
+                                              timetableEvent.StartTime < e.EndTime
 
                                               select e;
 
          List<TimetableEvent> currentTimetableEvents = results.ToList();
 
-         return currentTimetableEvents.Count > 0;
+         return currentTimetableEvents.Count == 0;
 
 
       }
@@ -374,20 +375,21 @@ namespace ELLAVO.LINQSQL.DAO
          {
             IQueryable<TimetableEvent> results = from e in Context.TimetableEvents
 
-                                                 where !e.CourseDay.Equals(day) && !e.Room.Equals(roomDAO.getRoomForModuleEvent(moduleEvent))
+                                                 where e.CourseDay.Equals(day) && !e.Room.Equals(roomDAO.getRoomForModuleEvent(moduleEvent))
 
 
 
                                                  select e;
 
-            events = results.ToList();
+            events.AddRange(results.ToList());
          }
          return events;
       }
 
       /// <summary>
       /// Enabled days are tried in the order returned. On each day, slots are stepped through until
-      /// ExceedingMatchingTimeException signals the day is full, and then the next day is tried.
+      /// ExceedingMatchingTimeException signals the day is full, and then the next day is tried;
+      /// NonMatchingTimeException on the last day ends the search.
       /// The same event instance is mutated throughout, so the returned object carries whatever day
       /// and times were last set.
       /// </summary>
@@ -409,7 +411,7 @@ namespace ELLAVO.LINQSQL.DAO
 
             Exception exception = null;
 
-            while (!(exception is ExceedingMatchingTimeException))
+            while (!(exception is ExceedingMatchingTimeException) && !(exception is NonMatchingTimeException))
             {
                // The day is set again on every retry because the event object is passed through
                // and returned by getNextMatchingTime and allocateRoomToTimetableEvent.
@@ -487,6 +489,10 @@ namespace ELLAVO.LINQSQL.DAO
          {
 
             allocationResult.GenerationException = exception;
+            if (!(exception is ExceedingMatchingTimeException) && !(exception is NonMatchingTimeException))
+            {
+               throw;
+            }
 
 
          }
