@@ -20,8 +20,14 @@ namespace TELROLIXConsole
         {
             Stream serializedFile = File.Open(fileName, FileMode.Create);
             BinaryFormatter serializer = new BinaryFormatter();
-            serializer.Serialize(serializedFile, obj);
-            serializedFile.Close();
+            try
+            {
+                serializer.Serialize(serializedFile, obj);
+            }
+            finally
+            {
+                serializedFile.Close();
+            }
         }
 
 
@@ -34,8 +40,15 @@ namespace TELROLIXConsole
             Stream serializedFile = File.Open(fileName, FileMode.Open);
             BinaryFormatter serializer = new BinaryFormatter();
 
-            Object obj = serializer.Deserialize(serializedFile);
-            serializedFile.Close();
+            Object obj;
+            try
+            {
+                obj = serializer.Deserialize(serializedFile);
+            }
+            finally
+            {
+                serializedFile.Close();
+            }
             return obj;
         }
 

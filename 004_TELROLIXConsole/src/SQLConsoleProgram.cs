@@ -185,9 +185,9 @@ namespace TELROLIXConsole
             SqlParameter param3 = new SqlParameter("@param3", SqlDbType.UniqueIdentifier);
 
             TELROLIXDataContext context = new TELROLIXDataContext();
-            // SingleOrDefault throws once more than one department exists, and yields null when
-            // there are none.
-            Department d = context.Departments.SingleOrDefault(); // retrieve it
+            // The building goes to the first department; FirstOrDefault yields null when there are
+            // none.
+            Department d = context.Departments.FirstOrDefault(); // retrieve it
             param3.Value = d.DepartmentId;
             
             parameters.Add(param3);
@@ -217,10 +217,15 @@ namespace TELROLIXConsole
             }
 
 
-            command.ExecuteNonQuery();
-
-
-            conn.Close();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                command.Dispose();
+                conn.Close();
+            }
         }
 
     }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using ELLAVO.LINQSQL.Model;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace DranoRa
@@ -26,6 +28,21 @@ namespace DranoRa
                 Console.SetOut(original);
             }
             Assert.AreEqual("6", output.ToString().Trim());
+        }
+
+        /// <summary>
+        /// The console's raw SQL insert of a building, with more than one department stored (each
+        /// fixture adds one).
+        /// </summary>
+        [TestMethod]
+        public void GenericSqlInsertsBuilding()
+        {
+            new Fixture();
+            new Fixture();
+            Func<int> count = () => new TELROLIXDataContext().GetTable<Building>().Count(b => b.BuidlingName == "SQL Added Building");
+            int before = count();
+            typeof(TELROLIXConsole.Person).Assembly.GetType("TELROLIXConsole.SQLConsoleProgram").GetMethod("genericsql").Invoke(null, new object[] { new string[0] });
+            Assert.AreEqual(before + 1, count());
         }
     }
 }
