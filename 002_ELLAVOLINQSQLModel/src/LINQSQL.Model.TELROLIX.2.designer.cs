@@ -44,6 +44,8 @@ namespace ELLAVO.LINQSQL.Model
 		partial void OnModuleIdChanged();
 		partial void OnModuleEventTypeIdChanging(System.Guid value);
 		partial void OnModuleEventTypeIdChanged();
+		partial void OnCohortIdChanging(System.Guid value);
+		partial void OnCohortIdChanged();
 
 		partial void OnTimeRequiredChanging(double value);
 		partial void OnTimeRequiredChanged();
@@ -63,7 +65,7 @@ namespace ELLAVO.LINQSQL.Model
             get
             {
                 String result = null;
-                if (this.ModuleEventType != null)
+                if (this.ModuleEventType != null && this.Module != null)
                     result = this.Module.ModuleName + " (" + this.ModuleEventType.ModuleEventTypeName + ")";
                 return result;
             }
@@ -152,11 +154,11 @@ namespace ELLAVO.LINQSQL.Model
                     {
                         throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
                     }
-                    this.OnModuleEventTypeIdChanging(value);
+                    this.OnCohortIdChanging(value);
                     this.SendPropertyChanging();
                     this._CohortId = value;
                     this.SendPropertyChanged("CohortId");
-                    this.OnModuleEventTypeIdChanged();
+                    this.OnCohortIdChanged();
                 }
             }
         }
