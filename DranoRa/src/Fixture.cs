@@ -67,7 +67,7 @@ namespace DranoRa
             TimetableEvent generated = dao.generate(Semester, Cohort, moduleEvent);
             generated.TimetableEventId = Guid.NewGuid();
             generated.Module = Module;
-            generated.TimetableEventType = new TimetableEventTypeDAO().getGenerationEyentType();
+            generated.TimetableEventType = new TimetableEventTypeDAO().getGenerationEventType();
             dao.save(generated);
             return generated;
         }

@@ -11,7 +11,7 @@ namespace DranoRa
         {
             TimetableEventTypeDAO dao = new TimetableEventTypeDAO();
             Assert.AreEqual("Reservation", dao.getReservationEventType().TimetableEventTypeName);
-            Assert.AreEqual("Generated", dao.getGenerationEyentType().TimetableEventTypeName);
+            Assert.AreEqual("Generated", dao.getGenerationEventType().TimetableEventTypeName);
             Assert.AreEqual("Scheduled", dao.getScheduledEventType().TimetableEventTypeName);
         }
     }

@@ -55,7 +55,7 @@ namespace Example
                 TimetableEvent generated = timetableEvents.generate(semester, cohort, unallocated);
                 generated.TimetableEventId = Guid.NewGuid();
                 generated.Module = module;
-                generated.TimetableEventType = eventTypes.getGenerationEyentType();
+                generated.TimetableEventType = eventTypes.getGenerationEventType();
                 timetableEvents.save(generated);
             }
 

@@ -16,7 +16,7 @@ namespace ELLAVO.LINQSQL.DAO
             return eventTypes.Single();
         }
 
-        public TimetableEventType getGenerationEyentType()
+        public TimetableEventType getGenerationEventType()
         {
              IQueryable<TimetableEventType> eventTypes = (from eventType in Context.TimetableEventTypes
                                                          where eventType.TimetableEventTypeName.Equals("Generated")
