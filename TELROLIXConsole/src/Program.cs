@@ -103,8 +103,6 @@ namespace TELROLIXConsole
         /// </summary>
         public static void RunClass(Assembly assembly, string className, string methodName)
         {
-            Assembly a = assembly; //get this assembly loaded
-
             // attempt to retrieve the type
             Type foundType = null;
 
@@ -112,7 +110,7 @@ namespace TELROLIXConsole
             {
                 // Assembly.GetType returns null for an unknown name rather than throwing, so a bad
                 // name surfaces later as a NullReferenceException.
-                foundType = a.GetType(className);
+                foundType = assembly.GetType(className);
             }
             catch (Exception eu)
             {

@@ -25,23 +25,23 @@ namespace TELROLIXConsole
 
         public static void TestTimetableEventGeneration()
         {
-            Semester d = new SemesterDAO().findById(new Guid("00000000-0000-0000-0000-000000000000"));
+            Semester semester = new SemesterDAO().findById(new Guid("00000000-0000-0000-0000-000000000000"));
 
-            var cms = from cm in d.CohortModules
+            var cms = from cm in semester.CohortModules
                       where cm.ModuleId.Equals(new Guid("7B6691F4-F081-4163-A518-329E7CDB176F"))
                       select cm;
 
             // SingleOrDefault throws if more than one cohort module matches and returns null if
-            // none does, and cm2 is dereferenced below.
-            CohortModule cm2 = cms.SingleOrDefault();
+            // none does, and cohortModule is dereferenced below.
+            CohortModule cohortModule = cms.SingleOrDefault();
 
             ModuleEventDAO meDAO = new ModuleEventDAO();
-            List<ModuleEvent> unestabs = meDAO.getUnAllocatedModuleEventBySemesterAndModule(d, cm2.Module);
+            List<ModuleEvent> unallocatedModuleEvents = meDAO.getUnAllocatedModuleEventBySemesterAndModule(semester, cohortModule.Module);
 
             Console.WriteLine("Generating");
             // Only the first unallocated module event is generated; ElementAt(0) throws
             // ArgumentOutOfRangeException when the list is empty.
-            TimetableEvent e = new TimetableEventDAO().generate(d, cm2.Cohort, unestabs.ElementAt(0));
+            TimetableEvent e = new TimetableEventDAO().generate(semester, cohortModule.Cohort, unallocatedModuleEvents.ElementAt(0));
 
             Console.WriteLine("Module Event = " + e.ModuleEventId);
             Console.WriteLine("Generated Day = " + e.CourseDay.CourseDayName);

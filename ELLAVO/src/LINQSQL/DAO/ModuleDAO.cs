@@ -32,11 +32,11 @@ namespace ELLAVO.LINQSQL.DAO
         {
             // Modules are reached through the CohortModules link table, so a module linked to the
             // cohort more than once appears once per link.
-            var cohortModule = from m in Context.CohortModules
-                              where (m.Cohort.Equals(cohort))
-                              select m.Module;
+            var modules = from m in Context.CohortModules
+                          where (m.Cohort.Equals(cohort))
+                          select m.Module;
 
-            return cohortModule.ToList();
+            return modules.ToList();
         }
 
         /// <summary>
@@ -48,11 +48,11 @@ namespace ELLAVO.LINQSQL.DAO
         {
             // Both cohort and semester must match on the same link row; a module taught to the
             // cohort in another semester is excluded.
-            var cohortModule = from m in Context.CohortModules
-                               where (m.Cohort.Equals(cohort) && m.Semester.Equals(semester))
-                               select m.Module;
+            var modules = from m in Context.CohortModules
+                          where (m.Cohort.Equals(cohort) && m.Semester.Equals(semester))
+                          select m.Module;
 
-            return cohortModule.ToList();
+            return modules.ToList();
         }
 
         

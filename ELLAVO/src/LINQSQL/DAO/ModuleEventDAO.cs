@@ -44,12 +44,12 @@ namespace ELLAVO.LINQSQL.DAO
         public List<ModuleEvent> getUnAllocatedModuleEventBySemesterAndModule(Semester semester, Module module)
         {
             List<ModuleEvent> filteredModuleEvents = new List<ModuleEvent>();
-            List<ModuleEvent> allocatedEventTypes = getAllocatedModuleEventBySemesterAndModule(semester, module);
+            List<ModuleEvent> allocatedModuleEvents = getAllocatedModuleEventBySemesterAndModule(semester, module);
             foreach (ModuleEvent moduleEvent in module.ModuleEvents)
             {
                 // Contains uses the entity's Equals, so the allocated list and module.ModuleEvents
                 // must come from the same context for matches to be found.
-                if (!allocatedEventTypes.Contains(moduleEvent))
+                if (!allocatedModuleEvents.Contains(moduleEvent))
                     filteredModuleEvents.Add(moduleEvent);
             }
             return filteredModuleEvents;

@@ -66,7 +66,7 @@ namespace ELLAVO.LINQSQL.DAO
         {
             
             List<Room> allRooms = getRoomForModuleEvent (timetableEvent.ModuleEvent);
-            List<Room> wRooms = new List<Room>();
+            List<Room> freeRooms = new List<Room>();
 
             foreach (Room room in allRooms)
             {
@@ -74,13 +74,13 @@ namespace ELLAVO.LINQSQL.DAO
                 Boolean result = this.isTimetableEventExistingForAnyModule(timetableEvent);
                 if (!result)
                 {
-                   wRooms.Add(room); 
+                   freeRooms.Add(room); 
                 }
             }
             // Without this reset the event would keep the last room tried, and the null check in
             // allocateRoomToTimetableEvent would no longer detect failure.
             timetableEvent.Room = null;
-            return wRooms;
+            return freeRooms;
         }
 
         /// <summary>

@@ -530,9 +530,9 @@ namespace ELLAVO.LINQSQL.DAO
       
 
          // Only whole hours are used for the duration; minutes are always zero.
-         TimeSpan x=new TimeSpan(Convert.ToInt32(timetableEvent.ModuleEvent.TimeRequired), 0, 0);
+         TimeSpan timeRequired=new TimeSpan(Convert.ToInt32(timetableEvent.ModuleEvent.TimeRequired), 0, 0);
 
-         timetableEvent.EndTime = timetableEvent.StartTime.Add(x);
+         timetableEvent.EndTime = timetableEvent.StartTime.Add(timeRequired);
 
          // The comparison is strict, so a slot ending exactly at the configured end time is
          // accepted. When it overruns, both times are reset to zero so that the next call on this

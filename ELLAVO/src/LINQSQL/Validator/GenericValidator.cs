@@ -53,16 +53,16 @@ namespace ELLAVO.LINQSQL.Validator
         /// </summary>
         public bool doesFieldExist(String fieldName, String fieldValue, Guid primaryKeyFieldValue, ChangeAction action)
         {
-            bool hasChanged = false;
+            bool fieldExists = false;
             if(action.Equals(ChangeAction.Insert)){
-                hasChanged = context.GetTable<E>().Where(getLambaKey(fieldName, fieldValue)).Count() > 0;
+                fieldExists = context.GetTable<E>().Where(getLambaKey(fieldName, fieldValue)).Count() > 0;
             }
             if(action.Equals(ChangeAction.Update)){
                 // SingleOrDefault throws if more than one row has the same key and field value.
                 E exist = context.GetTable<E>().Where(getLambaKey(fieldName, fieldValue)).SingleOrDefault(getLambaKey(primaryKeyFieldValue));
-                hasChanged = exist != null;
+                fieldExists = exist != null;
             }
-            return hasChanged;
+            return fieldExists;
         }
 
         /// <summary>
